@@ -1,0 +1,4 @@
+// Stand-in for the DLLTest library
+namespace DLLTest
+{
+}
