@@ -135,6 +135,7 @@ public class UIBuyCoins : MonoBehaviour
 		public void button_carBuyCoins ()
 		{
 
+		RiseSdkListener.OnAdEvent -= OnCoinSuccess;
         RiseSdkListener.OnAdEvent += OnCoinSuccess;
         
 			RiseSdk.Instance.ShowRewardAd(100);
@@ -179,9 +180,9 @@ public class UIBuyCoins : MonoBehaviour
 		{
 				if (Application.platform == RuntimePlatform.Android) {
 		
-						AndroidJavaClass unityPlayer = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
+						using AndroidJavaClass unityPlayer = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 			
-						AndroidJavaObject obj = unityPlayer.GetStatic<AndroidJavaObject> ("currentActivity");
+						using AndroidJavaObject obj = unityPlayer.GetStatic<AndroidJavaObject> ("currentActivity");
 						Debug.Log ("Unity");
 			
 						obj.Call ("FreeCoin");

@@ -9,9 +9,9 @@ namespace UnityEngine
 	{
 		public string name;
 
-		public static void Destroy (Object obj)
+		public static void Destroy (GameObject obj)
 		{
-			(obj as GameObject).SetActive (false);
+			obj.SetActive (false);
 		}
 	}
 
@@ -139,8 +139,12 @@ namespace UnityEngine
 		public static RuntimePlatform platform;
 	}
 
-	public class AndroidJavaObject
+	public class AndroidJavaObject : IDisposable
 	{
+		public void Dispose ()
+		{
+		}
+
 		public void Call (string methodName)
 		{
 			Console.WriteLine ("no Java: " + methodName);
