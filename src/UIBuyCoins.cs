@@ -9,7 +9,7 @@ public class UIBuyCoins : MonoBehaviour
 				_Instance = this;
 		}
 		
-		void FiexdUpdate ()
+		void FixedUpdate ()
 		{
 		}
 	
