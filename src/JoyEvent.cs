@@ -12,7 +12,7 @@ public class JoyEvent : MonoBehaviour
 		m_joyevent = this;
 	}
 
-	public void InstantiateGoldAndManget (int bothTimes)
+	public void InstantiateGoldAndMagnet (int bothTimes)
 	{
 		_RoadObjects.Add (new GameObject ("Gold " + bothTimes));
 		_RoadObjects.Add (new GameObject ("Magnet " + bothTimes));

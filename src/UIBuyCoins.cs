@@ -252,7 +252,7 @@ public class UIBuyCoins : MonoBehaviour
 
 				gameOverData.getInstance ().closedGameOverSecond ();
 		
-				JoyEvent.m_joyevent.InstantiateGoldAndManget (RoadBoth.m_roadboth._bothTimes);
+				JoyEvent.m_joyevent.InstantiateGoldAndMagnet (RoadBoth.m_roadboth._bothTimes);
 		
 				UIHUD._UIHUD.refreshReviveNum ();
 		

@@ -79,7 +79,7 @@ public class Tests
 		int before = money ();
 		produceAICar.getInstance ().newCars ();
 		produceProps.getInstance ()._Props.Add (new GameObject ("Prop"));
-		JoyEvent.m_joyevent.InstantiateGoldAndManget (0);
+		JoyEvent.m_joyevent.InstantiateGoldAndMagnet (0);
 		var off = new[] { panel (10), gameOverData.getInstance ()._GameOverSecond, JoyEvent.m_joyevent._Bomb }.Concat (produceAICar.getInstance ()._AICars).Concat (produceProps.getInstance ()._Props).Concat (JoyEvent.m_joyevent._RoadObjects).ToList ();
 		shop.button_Panel_Resurrection_YES_SDKCallback ();
 		Assert.All (off, o => Assert.False (o.activeSelf));
